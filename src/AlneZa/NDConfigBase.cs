@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.IO.IsolatedStorage;
 using System.Xml.Serialization;
 namespace AlneZa
 {
@@ -33,13 +32,7 @@ namespace AlneZa
         /// <param name="fullPath">配置文件完整路径(目录名 + 文件名("ndconfig.xml"))</param>
         public static void Delete(string fullPath)
         {
-            // The path is resolved inside the per-user, per-application isolated store, not the
-            // normal file system.
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
-            if (null != store)
-            {
-                store.DeleteFile(fullPath);
-            }
+            File.Delete(fullPath);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 
@@ -7,6 +8,11 @@ namespace AlneZa
     public class NdOnlineReadConfig : NdConfigBase
     {
         List<NdDownloadInfo> m_OnlineReadInfos = new List<NdDownloadInfo>();
+
+        /// <summary>
+        /// 配置文件完整路径(程序目录 + "ndconfig.xml")
+        /// </summary>
+        public static readonly string ConfigPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ndconfig.xml");
 
         public NdOnlineReadConfig()
         {
@@ -30,13 +36,12 @@ namespace AlneZa
 
         public override void Save()
         {
-            // Save and Delete both pass an empty path.
-            Serialize("");
+            Serialize(ConfigPath);
         }
 
         public override void Delete()
         {
-                NdConfigBase.Delete("");
+                NdConfigBase.Delete(ConfigPath);
         }
 
         /// <summary>
